@@ -56,11 +56,9 @@ public class ControlsHandler : MonoBehaviour
 	{
 		if (brakeLights.Length > 0 && brakeLights[0] != null)
 		{
-			int i = 0;
-			GameObject[] array = brakeLights;
-			for (int length = array.Length; i < length; i++)
+			foreach (GameObject brakeLight in brakeLights)
 			{
-				array[i].SetActive(state);
+				brakeLight.SetActive(state);
 			}
 		}
 	}
